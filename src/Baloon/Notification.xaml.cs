@@ -1,0 +1,170 @@
+using System;
+using System.Threading;
+using WpfTray35.UserStateServiceReference;
+using System.Windows;
+using System.Collections.Specialized;
+using System.Web;
+using System.IO;
+using System.Windows.Controls;
+using System.Text;
+using WpfTray35.Properties;
+using System.Windows.Media.Imaging;
+
+namespace WpfTray35.Baloon 
+{
+    /// <summary>
+    /// Interaction logic for Notification.xaml
+    /// </summary>
+    public partial class Notification : UserControl
+    {
+        int mnMessagesCount;
+        int mnThumbsCount;
+        int mnRatesCount;
+        string msLastUserName = "";
+        string msLastUserImage = "";
+        public Notification()
+        {
+            InitializeComponent();
+        }
+
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+            var Menu = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
+            Menu.CloseBalloon();
+        }
+
+        /// <summary>
+        /// Each load fetches fresh state from the service, so the note shows whatever is current
+        /// when it appears.
+        /// </summary>
+        private void UserControl_Loaded(object sender, RoutedEventArgs e)        
+        {
+            UserStateServiceClient ws = new UserStateServiceClient();
+            try
+            {
+                // Builds a form-encoded "user=...&auth=..." body from the stored credentials and
+                // sends it as the request stream.
+                NameValueCollection values = HttpUtility.ParseQueryString(string.Empty);
+                values["user"] = Settings.Default.uid;
+                values["auth"] = Settings.Default.auth;
+                Stream body = new MemoryStream(Encoding.ASCII.GetBytes(values.ToString()));
+                UserState State = ws.GetUserState(body);
+                mnMessagesCount = State.MessagesCount;
+                mnThumbsCount = State.ThumbsCount;
+                mnRatesCount = State.RatesCount;
+                msLastUserName = State.UserName;
+                msLastUserImage = State.UserImage;
+                FillIcon();
+                FillText();
+                FillImage();
+                
+            }
+            catch (Exception)
+            {                
+                //close balloon if errors
+                var Menu = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
+                Menu.CloseBalloon();
+            }
+        }
+
+        /// <summary>
+        /// Picks one category by fixed priority: messages, then likes, then ratings. It also points
+        /// the tray's left click at the matching page.
+        /// </summary>
+        private void FillIcon()
+        {
+            var Menu = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
+            System.Drawing.Icon BallonIcon = null;
+            // When every count is zero, LeftClickCommandParameter keeps whatever value it was
+            // given earlier.
+            if (mnMessagesCount > 0)
+            {
+                BallonIcon = Properties.Resources.Mail;
+                Menu.LeftClickCommandParameter = Settings.Default.MessagesUrl;
+            }
+            else if (mnThumbsCount > 0)
+            {
+                BallonIcon = Properties.Resources.Thumb;
+                Menu.LeftClickCommandParameter = Settings.Default.ThumbsUrl;
+            }
+            else if (mnRatesCount > 0)
+            {
+                BallonIcon = Properties.Resources.Star;
+                Menu.LeftClickCommandParameter = Settings.Default.RatesUrl;
+            }
+            else
+            {
+                //crown
+                BallonIcon = Properties.Resources.Crown;
+            }
+
+            // Alternates the background and category icons three times at 500 ms each, about 2.5 s
+            // in all, and ends on the category icon.
+            var tbAppNotify = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
+            tbAppNotify.Icon = Properties.Resources.Background;
+            // Thread.Sleep blocks the calling thread for the whole flash.
+            Thread.Sleep(500);
+            tbAppNotify.Icon = BallonIcon;
+            Thread.Sleep(500);
+            tbAppNotify.Icon = Properties.Resources.Background;
+            Thread.Sleep(500);
+            tbAppNotify.Icon = BallonIcon;
+            Thread.Sleep(500);
+            tbAppNotify.Icon = Properties.Resources.Background;
+            Thread.Sleep(500);
+            tbAppNotify.Icon = BallonIcon;
+        }
+        
+        /// <summary>
+        /// Uses the same priority as FillIcon, so the text and icon always describe the same
+        /// category.
+        /// </summary>
+        private void FillText() 
+        {
+            string Text = string.Empty;
+            if (mnMessagesCount > 0)
+            {
+                Text = string.Format(Properties.Resources.Messages, msLastUserName);
+            }
+            else if (mnThumbsCount > 0)
+            {
+                Text = string.Format(Properties.Resources.Thumbs, msLastUserName);
+            }
+            else if (mnRatesCount > 0)
+            {
+                Text = string.Format(Properties.Resources.Rates, msLastUserName);
+            }
+            else 
+            {
+                Text = "ололо!!!";
+            }
+            lblText.Content = Text;
+        }
+
+        private void FillImage()
+        {
+            BitmapImage image = new BitmapImage();
+            image.BeginInit();
+            // RelativeOrAbsolute accepts a full photo URL as well as a relative path; a null value
+            // throws here.
+            image.UriSource = new Uri(msLastUserImage, UriKind.RelativeOrAbsolute);
+            // OnLoad reads the whole image at EndInit, so nothing stays tied to the source
+            // afterwards.
+            image.CacheOption = BitmapCacheOption.OnLoad;
+            image.EndInit();
+            imgUser.Source = image;
+            
+        }
+
+        /// <summary>
+        /// Despite the name, this runs on left button up and opens the page the tray's left click
+        /// now points at.
+        /// </summary>
+        private void UserControl_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        {
+            var Menu = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
+            Menu.LeftClickCommand.Execute(Menu.LeftClickCommandParameter);
+            Menu.CloseBalloon();
+        }
+    }
+}

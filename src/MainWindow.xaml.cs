@@ -28,8 +28,8 @@ namespace WpfTray35
 
 
         /// <summary>
-        /// Order matters: the menu flags are read from the registry before the timer can first fire
-        /// and show a balloon.
+        /// The menu flags are read from the registry to draw the check marks; each balloon reads
+        /// them again when it loads.
         /// </summary>
         public MainWindow()
         {

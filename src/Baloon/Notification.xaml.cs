@@ -49,9 +49,10 @@ namespace WpfTray35.Baloon
                 values["auth"] = Settings.Default.auth;
                 Stream body = new MemoryStream(Encoding.ASCII.GetBytes(values.ToString()));
                 UserState State = ws.GetUserState(body);
-                mnMessagesCount = State.MessagesCount;
-                mnThumbsCount = State.ThumbsCount;
-                mnRatesCount = State.RatesCount;
+                // A category whose menu flag is off counts as zero, so it is never announced.
+                mnMessagesCount = RegistryUtil.CanNotifyByMessages() ? State.MessagesCount : 0;
+                mnThumbsCount = RegistryUtil.CanNotifyByThumbs() ? State.ThumbsCount : 0;
+                mnRatesCount = RegistryUtil.CanNotifyByRates() ? State.RatesCount : 0;
                 msLastUserName = State.UserName;
                 msLastUserImage = State.UserImage;
                 FillIcon();

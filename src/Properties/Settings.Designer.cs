@@ -51,7 +51,7 @@ namespace WpfTray35.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("feed/new/")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/feed/new/")]
         public string RatesUrl {
             get {
                 return ((string)(this["RatesUrl"]));

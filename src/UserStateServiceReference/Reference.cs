@@ -119,6 +119,15 @@ namespace WpfTray35.UserStateServiceReference {
 namespace WpfTray35.UserStateServiceReference {
     
     
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="UserStateServiceReference.IUserStateService")]
+    public interface IUserStateService {
+        
+        [System.ServiceModel.OperationContractAttribute()]
+        [System.ServiceModel.Web.WebInvokeAttribute(Method="POST", UriTemplate="GetUserState", ResponseFormat=System.ServiceModel.Web.WebMessageFormat.Json)]
+        WpfTray35.UserStateServiceReference.UserState GetUserState(System.IO.Stream Post);
+    }
+    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows;
 using WpfTray35.Baloon;
@@ -24,6 +25,10 @@ namespace WpfTray35
 
         Notification mwBaloon;
         Timer moTimer;
+
+        // The copy that CreateBitmapSourceFromHBitmap makes outlives the GDI bitmap it reads.
+        [DllImport("gdi32.dll")]
+        static extern bool DeleteObject(IntPtr hObject);
 
 
 
@@ -119,27 +124,33 @@ namespace WpfTray35
         /// </summary>
         private void FillMessagesNotifyMenuItem() 
         {
+            IntPtr hBitmap = Properties.Resources.Check.GetHbitmap();
             var bmpSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                    Properties.Resources.Check.GetHbitmap(), IntPtr.Zero,
+                    hBitmap, IntPtr.Zero,
                     Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight(16, 16));
+            DeleteObject(hBitmap);
             imgMessagesNotify.Source = mbCanNotifyByMessages ? bmpSource : null;
 
         }
 
         private void FillThumbsNotifyMenuItem()
         {
+            IntPtr hBitmap = Properties.Resources.Check.GetHbitmap();
             var bmpSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                    Properties.Resources.Check.GetHbitmap(), IntPtr.Zero,
+                    hBitmap, IntPtr.Zero,
                     Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight(16, 16));
+            DeleteObject(hBitmap);
             imgThumbsNotify.Source = mbCanNotifyByThumbs ? bmpSource : null;
 
         }
 
         private void FillRatesNotifyMenuItem()
         {
+            IntPtr hBitmap = Properties.Resources.Check.GetHbitmap();
             var bmpSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                    Properties.Resources.Check.GetHbitmap(), IntPtr.Zero,
+                    hBitmap, IntPtr.Zero,
                     Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight(16, 16));
+            DeleteObject(hBitmap);
             imgRatesNotify.Source = mbCanNotifyByRates ? bmpSource : null;
 
         }

@@ -31,7 +31,9 @@ namespace WpfTray35
         {
             RegistryKey rkKey = Registry.CurrentUser.CreateSubKey(PATH);
             CheckOrCreate(rkKey, "platform", PLATFORM);
-            return rkKey.GetValue("platform").ToString();
+            string Res = rkKey.GetValue("platform").ToString();
+            rkKey.Close();
+            return Res;
         }
 
         public static void SetNotifyByMessages(byte Value)
@@ -119,6 +121,7 @@ namespace WpfTray35
             // The path is quoted so a folder name with spaces stays one command-line token.
             string CmdLine = "\"" + Process.GetCurrentProcess().MainModule.FileName + "\"";
             Key.SetValue("Norrivex", CmdLine, RegistryValueKind.String);
+            Key.Close();
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Threading.Tasks;
 using WpfTray35.UserStateServiceReference;
 using System.Windows;
 using System.Collections.Specialized;
@@ -55,6 +56,7 @@ namespace WpfTray35.Baloon
                 mnRatesCount = RegistryUtil.CanNotifyByRates() ? State.RatesCount : 0;
                 msLastUserName = State.UserName;
                 msLastUserImage = State.UserImage;
+                ws.Close();
                 FillIcon();
                 FillText();
                 FillImage();
@@ -62,6 +64,7 @@ namespace WpfTray35.Baloon
             }
             catch (Exception)
             {                
+                ws.Abort();
                 //close balloon if errors
                 var Menu = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
                 Menu.CloseBalloon();
@@ -72,7 +75,7 @@ namespace WpfTray35.Baloon
         /// Picks one category by fixed priority: messages, then likes, then ratings. It also points
         /// the tray's left click at the matching page.
         /// </summary>
-        private void FillIcon()
+        private async void FillIcon()
         {
             var Menu = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
             System.Drawing.Icon BallonIcon = null;
@@ -103,16 +106,16 @@ namespace WpfTray35.Baloon
             // in all, and ends on the category icon.
             var tbAppNotify = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
             tbAppNotify.Icon = Properties.Resources.Background;
-            // Thread.Sleep blocks the calling thread for the whole flash.
-            Thread.Sleep(500);
+            // Each await frees the UI thread, so the text and photo are filled during the flash.
+            await Task.Delay(500);
             tbAppNotify.Icon = BallonIcon;
-            Thread.Sleep(500);
+            await Task.Delay(500);
             tbAppNotify.Icon = Properties.Resources.Background;
-            Thread.Sleep(500);
+            await Task.Delay(500);
             tbAppNotify.Icon = BallonIcon;
-            Thread.Sleep(500);
+            await Task.Delay(500);
             tbAppNotify.Icon = Properties.Resources.Background;
-            Thread.Sleep(500);
+            await Task.Delay(500);
             tbAppNotify.Icon = BallonIcon;
         }
         

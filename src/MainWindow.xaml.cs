@@ -71,7 +71,7 @@ namespace WpfTray35
             ShowBalloon();
         }
 
-        private void MenuItem_Click_1(object sender, RoutedEventArgs e)
+        private void Exit_Click(object sender, RoutedEventArgs e)
         {
             Close();
         }

@@ -161,10 +161,9 @@ namespace WpfTray35.Baloon
         }
 
         /// <summary>
-        /// Despite the name, this runs on left button up and opens the page the tray's left click
-        /// now points at.
+        /// Opens the page the tray's left click now points at.
         /// </summary>
-        private void UserControl_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        private void UserControl_MouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             var Menu = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
             Menu.LeftClickCommand.Execute(Menu.LeftClickCommandParameter);

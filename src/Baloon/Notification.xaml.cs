@@ -30,8 +30,8 @@ namespace WpfTray35.Baloon
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            var Menu = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
-            Menu.CloseBalloon();
+            var tbAppNotify = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
+            tbAppNotify.CloseBalloon();
         }
 
         /// <summary>
@@ -66,8 +66,8 @@ namespace WpfTray35.Baloon
             {                
                 ws.Abort();
                 //close balloon if errors
-                var Menu = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
-                Menu.CloseBalloon();
+                var tbAppNotify = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
+                tbAppNotify.CloseBalloon();
             }
         }
 
@@ -77,24 +77,24 @@ namespace WpfTray35.Baloon
         /// </summary>
         private async void FillIcon()
         {
-            var Menu = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
+            var tbAppNotify = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
             System.Drawing.Icon BallonIcon = null;
             // When every count is zero, LeftClickCommandParameter keeps whatever value it was
             // given earlier.
             if (mnMessagesCount > 0)
             {
                 BallonIcon = Properties.Resources.Mail;
-                Menu.LeftClickCommandParameter = Settings.Default.MessagesUrl;
+                tbAppNotify.LeftClickCommandParameter = Settings.Default.MessagesUrl;
             }
             else if (mnThumbsCount > 0)
             {
                 BallonIcon = Properties.Resources.Thumb;
-                Menu.LeftClickCommandParameter = Settings.Default.ThumbsUrl;
+                tbAppNotify.LeftClickCommandParameter = Settings.Default.ThumbsUrl;
             }
             else if (mnRatesCount > 0)
             {
                 BallonIcon = Properties.Resources.Star;
-                Menu.LeftClickCommandParameter = Settings.Default.RatesUrl;
+                tbAppNotify.LeftClickCommandParameter = Settings.Default.RatesUrl;
             }
             else
             {
@@ -104,7 +104,6 @@ namespace WpfTray35.Baloon
 
             // Alternates the background and category icons three times at 500 ms each, about 2.5 s
             // in all, and ends on the category icon.
-            var tbAppNotify = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
             tbAppNotify.Icon = Properties.Resources.Background;
             // Each await frees the UI thread, so the text and photo are filled during the flash.
             await Task.Delay(500);
@@ -165,9 +164,9 @@ namespace WpfTray35.Baloon
         /// </summary>
         private void UserControl_MouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            var Menu = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
-            Menu.LeftClickCommand.Execute(Menu.LeftClickCommandParameter);
-            Menu.CloseBalloon();
+            var tbAppNotify = Hardcodet.Wpf.TaskbarNotification.TaskbarIcon.GetParentTaskbarIcon(this);
+            tbAppNotify.LeftClickCommand.Execute(tbAppNotify.LeftClickCommandParameter);
+            tbAppNotify.CloseBalloon();
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows;
 using WpfTray35.Baloon;
-using WpfTray35.UserStateServiceReference;
 using System.Windows.Controls.Primitives;
 
 namespace WpfTray35 

@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Threading.Tasks;
 using WpfTray35.UserStateServiceReference;
 using System.Windows;

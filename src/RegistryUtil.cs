@@ -130,8 +130,8 @@ namespace WpfTray35
         /// </summary>
         private static void CheckOrCreate(RegistryKey Key, string Name, object Default)
         {
-            object StrValue = Key.GetValue(Name);
-            if (StrValue == null)
+            object Value = Key.GetValue(Name);
+            if (Value == null)
             {
                 // Byte defaults are stored as DWord and everything else as String, so the flag
                 // values read back as numbers.
